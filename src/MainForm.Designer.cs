@@ -47,6 +47,9 @@ namespace BR180
             this.ToolStripMenuItem_Read = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItem_Help = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItem_About = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItem_Language = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItem_CN = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItem_EN = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripButton_New = new System.Windows.Forms.ToolStripButton();
@@ -77,6 +80,7 @@ namespace BR180
             this.ToolStripMenuItem_File,
             this.ToolStripMenuItem_Edit,
             this.ToolStripMenuItem_Program,
+            this.ToolStripMenuItem_Language,
             this.ToolStripMenuItem_Help});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -209,6 +213,29 @@ namespace BR180
             this.ToolStripMenuItem_About.Size = new System.Drawing.Size(100, 22);
             this.ToolStripMenuItem_About.Text = "关于";
             this.ToolStripMenuItem_About.Click += new System.EventHandler(this.ToolStripMenuItem_About_Click);
+            // 
+            // ToolStripMenuItem_Language
+            // 
+            this.ToolStripMenuItem_Language.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ToolStripMenuItem_CN,
+            this.ToolStripMenuItem_EN});
+            this.ToolStripMenuItem_Language.Name = "ToolStripMenuItem_Language";
+            this.ToolStripMenuItem_Language.Size = new System.Drawing.Size(80, 21);
+            this.ToolStripMenuItem_Language.Text = "Language";
+            // 
+            // ToolStripMenuItem_CN
+            // 
+            this.ToolStripMenuItem_CN.Name = "ToolStripMenuItem_CN";
+            this.ToolStripMenuItem_CN.Size = new System.Drawing.Size(100, 22);
+            this.ToolStripMenuItem_CN.Text = "中文";
+            this.ToolStripMenuItem_CN.Click += new System.EventHandler(this.ToolStripMenuItem_CN_Click);
+            // 
+            // ToolStripMenuItem_EN
+            // 
+            this.ToolStripMenuItem_EN.Name = "ToolStripMenuItem_EN";
+            this.ToolStripMenuItem_EN.Size = new System.Drawing.Size(100, 22);
+            this.ToolStripMenuItem_EN.Text = "English";
+            this.ToolStripMenuItem_EN.Click += new System.EventHandler(this.ToolStripMenuItem_EN_Click);
             // 
             // toolStrip1
             // 
@@ -355,7 +382,7 @@ namespace BR180
             this.toolStripStatusLabel_PortName.BorderStyle = System.Windows.Forms.Border3DStyle.Bump;
             this.toolStripStatusLabel_PortName.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripStatusLabel_PortName.Name = "toolStripStatusLabel_PortName";
-            this.toolStripStatusLabel_PortName.Size = new System.Drawing.Size(60, 21);
+            this.toolStripStatusLabel_PortName.Size = new System.Drawing.Size(110, 21);
             this.toolStripStatusLabel_PortName.Text = "COMn";
             // 
             // toolStripStatusLabel_VersionInfo
@@ -428,6 +455,9 @@ namespace BR180
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_Read;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_Help;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_About;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_Language;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_CN;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_EN;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton toolStripButton_New;

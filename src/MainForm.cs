@@ -142,6 +142,7 @@ namespace BR180
         private void ToolStripMenuItem_Port_Click(object sender, EventArgs e)
         {
             this.sComFm.Visible = true;       
+            this.sComFm.BringToFront();
         }
 
         /// <summary>
@@ -329,6 +330,7 @@ namespace BR180
                 {
                     strtemp = strtemp.Substring(6, 2);
                     j = Convert.ToByte(strtemp, 16);
+                    ChInfoFm.ChInfo[CPS_datalen].iRxFreq = (byte)j;
                     ChInfoFm.ChInfo[CPS_datalen].RxFrequence = ChInfoFm.FreqencyBuf[j];
                 }
                 else
@@ -344,6 +346,7 @@ namespace BR180
                 {
                     strtemp = strtemp.Substring(6, 2);
                     j = Convert.ToByte(strtemp, 16);
+                    ChInfoFm.ChInfo[CPS_datalen].iTxFreq = (byte)j;
                     ChInfoFm.ChInfo[CPS_datalen].TxFrequence = ChInfoFm.FreqencyBuf[j];
                 }
                 else
@@ -458,9 +461,9 @@ namespace BR180
         /* 语言选择 中文*/
         private void ToolStripMenuItem_CN_Click(object sender, EventArgs e)
         {
-            if (!LanguageSel)
+            if (LanguageSel)
             {
-                this.LanguageSel = true;
+                this.LanguageSel = false;
                 IniHelper.FilePath = System.Windows.Forms.Application.StartupPath + "\\chinese.lang";
                 UpdataMainFmUI();
                 BaseSetting.BaseSettingInit();
@@ -472,9 +475,9 @@ namespace BR180
         /* 语言选择 英文*/
         private void ToolStripMenuItem_EN_Click(object sender, EventArgs e)
         {
-            if (LanguageSel)
+            if (!LanguageSel)
             {
-                this.LanguageSel = false;
+                this.LanguageSel = true;
                 IniHelper.FilePath = System.Windows.Forms.Application.StartupPath + "\\english.lang";
                 UpdataMainFmUI();
                 BaseSetting.BaseSettingInit();

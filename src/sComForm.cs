@@ -71,11 +71,8 @@ namespace BR180
                 commPort.DataBits = 8;
                 commPort.StopBits = StopBits.One;
                 commPort.Parity = Parity.None;
-                commPort.DiscardNull = false;
                 commPort.DtrEnable = false;
                 commPort.Handshake = Handshake.None;
-                commPort.ReceivedBytesThreshold = 1;
-                commPort.ParityReplace = (byte)'?';
                 commPort.ReadBufferSize = 4096;
                 commPort.RtsEnable = false;
                 commPort.WriteBufferSize = 4096;

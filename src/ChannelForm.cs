@@ -71,6 +71,7 @@ namespace BR180
             SetColumnItems(3, IniHelper.GetIniKeyValue("chinfo", "h0008"));
             SetColumnItems(4, IniHelper.GetIniKeyValue("chinfo", "h0009"));
             ChInfoUpdateParameter();
+            dataGridView1.Invalidate();     /* Mono 不会因表头文字改变而重画表头 */
         }
 
         private void SetColumnItems(int col, string options)

@@ -137,12 +137,23 @@ namespace BR180
         {
             this.BaseSetting.Visible = true;
             this.BaseSetting.BringToFront();        /* 使窗体最前端显示 */
+            RaiseMdiChild(this.BaseSetting);
         }
 
         private void ToolStripMenuItem_Port_Click(object sender, EventArgs e)
         {
             this.sComFm.Visible = true;       
-            this.sComFm.BringToFront();
+            RaiseMdiChild(this.sComFm);
+        }
+
+        /// <summary>
+        /// Under Mono an MDI child that was hidden and is shown again stays below its siblings,
+        /// and BringToFront right after Visible = true does not restack it. Once the window is
+        /// mapped, moving it to the back and to the front again puts it on top.
+        /// </summary>
+        private void RaiseMdiChild(Form child)
+        {
+            BeginInvoke((MethodInvoker)delegate { child.SendToBack(); child.BringToFront(); });
         }
 
         /// <summary>
@@ -469,6 +480,7 @@ namespace BR180
                 BaseSetting.BaseSettingInit();
                 ChInfoFm.ChFmUI();
                 sComFm.sComUI();
+                RepaintMdiTitles();
             }
         }
 
@@ -483,6 +495,20 @@ namespace BR180
                 BaseSetting.BaseSettingInit();
                 ChInfoFm.ChFmUI();
                 sComFm.sComUI();
+                RepaintMdiTitles();
+            }
+        }
+
+        /// <summary>
+        /// Mono repaints the title bar of an MDI child when its size changes, not when its Text
+        /// does, so each child is resized by one pixel and back after a language switch.
+        /// </summary>
+        private void RepaintMdiTitles()
+        {
+            foreach (Form child in MdiChildren)
+            {
+                child.Width += 1;
+                child.Width -= 1;
             }
         }
 

@@ -221,11 +221,10 @@ namespace BR180
         }
 
         /// <summary>
-        /// Closing only hides the form, so the same instance and its data stay alive.
+        /// The close box leaves the form open: its menu item is hidden, so nothing could show it again.
         /// </summary>
         private void ChannelForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Visible = false;
             e.Cancel = true;
         }
     }

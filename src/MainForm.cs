@@ -68,6 +68,9 @@ namespace BR180
             sComFm.MdiParent = this;
             sComFm.Show();
             sComFm.Visible = false;
+            // Under Mono both forms stay mapped under the channel form after the Visible = false
+            // above; once the main window is shown, showing and hiding them again unmaps them.
+            this.Shown += delegate { foreach (Form f in new Form[] { BaseSetting, sComFm }) { f.Visible = true; f.Visible = false; } };
 
             ChInfoFm.ChInfoInit();
             ChInfoFm.MdiParent = this;

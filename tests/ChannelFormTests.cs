@@ -34,6 +34,9 @@ namespace BR180.Tests
             Assert.Equal(new[] { "0", "0", "1", "1", "1", "1" }, lines.Take(6));
             Assert.Equal(new[] { "FFFFFF12", "FFFFFF12", "8", "8", "1", "1" }, lines.Skip(19).Take(6));
             Assert.Equal("462.6500", grid.Rows[1].Cells[1].Value);
+
+            ch.Close();
+            Assert.True(ch.Visible);
         }
 
         [Fact]

@@ -472,10 +472,21 @@ namespace BR180
                     TotalDataBuf[TotalIndex++] = px_band;
 
                 }
+                else if (MainForm.mainfrm.ChInfoFm.ChInfo[i].RxFrequence != "")
+                {
+                    // A free-entry frequency goes as 4 bytes in Hz, low byte first, the form that
+                    // ReadRadioData_SetCps reads back. That reader tells it from a preset index by a
+                    // first byte above 32, so a frequency whose low byte is 0..32 is left out, as is
+                    // an empty channel.
+                    Freq_Value_System = freq_string_to_uint32(MainForm.mainfrm.ChInfoFm.ChInfo[i].RxFrequence);
+                    if ((byte)Freq_Value_System > MaxFreqLength)
+                        for (m = 0; m < 32; m += 8)
+                            TotalDataBuf[TotalIndex++] = (byte)(Freq_Value_System >> m);
+                }
             }
 
-            // With all 32 channels present this is 13 + 32*3 = 109 bytes, inside the 128 bytes
-            // sent.
+            // With all 32 channels on preset frequencies this is 13 + 32*3 = 109 bytes, inside the
+            // 128 bytes sent; each free-entry frequency takes one byte more.
             TotalLength = TotalIndex;
             TotalIndex = 0;
             return;
@@ -550,12 +561,17 @@ namespace BR180
                 }
                 else//从电台读回的频点如果不在预制的 33 个频点中，从采用真实的频率值显示
                 {
+                    FreqByte1 = DataBuf[index++];
+                    FreqByte2 = DataBuf[index++];
+                    FreqByte3 = DataBuf[index++];
                     vChannelFreq = (uint)(Freq_Value | FreqByte1 << 8 | FreqByte2 << 16 | FreqByte3 << 24);
                     MainForm.mainfrm.ChInfoFm.ChInfo[i].RxFrequence = freq_uint32_to_string(vChannelFreq);
 
 
                     MainForm.mainfrm.ChInfoFm.ChInfo[i].iRxFreq = (byte)MainForm.mainfrm.ChInfoFm.FindBufIndex(MainForm.mainfrm.ChInfoFm.FreqencyBuf,
                         MainForm.mainfrm.ChInfoFm.ChInfo[i].RxFrequence);
+                    MainForm.mainfrm.ChInfoFm.ChInfo[i].TxFrequence = MainForm.mainfrm.ChInfoFm.ChInfo[i].RxFrequence;
+                    MainForm.mainfrm.ChInfoFm.ChInfo[i].iTxFreq = MainForm.mainfrm.ChInfoFm.ChInfo[i].iRxFreq;
 
                 }
             }

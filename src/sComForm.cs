@@ -186,8 +186,10 @@ namespace BR180
                         case 1:   // read data
                             Thread.Sleep(100);
                             // For example, with len = 3 this reads bytes 5..9. The checksum is at
-                            // 8 and the whole frame is 10 bytes.
-                            commPort.Read(sComRByte, 5, len + 2);
+                            // 8 and the whole frame is 10 bytes. Read may return part of them, so it
+                            // is called until all have come or timeOut has passed.
+                            for (int got = 0; got < len + 2 && m_Wt.ElapsedMilliseconds < timeOut; )
+                                got += commPort.Read(sComRByte, 5 + got, len + 2 - got);
                             // Only the top bit of the control byte is tested. Both 0x00 and 0x80
                             // go on to the checksum check.
                             switch (sComRByte[2] & 0x80)	//判断控制码中的错误位
@@ -258,12 +260,12 @@ namespace BR180
         {
             if (comboBox_sCom.SelectedIndex >= 0)
             {
-                // The indices are saved so that Cancel can restore them later. The result of
-                // OpenPort is not checked, and the dialog hides either way.
+                // The indices are saved so that Cancel can restore them later. The dialog stays
+                // open if the port cannot be opened.
                 BaudRate = comboBox_BaudRate.SelectedIndex;
                 sPort = comboBox_sCom.SelectedIndex;
-                OpenPort();
-                this.Visible=false;
+                if (OpenPort()) this.Visible=false;
+                else System.Windows.Forms.MessageBox.Show("open serail port failed");
             }
             else
             {
@@ -275,7 +277,7 @@ namespace BR180
         {
             // Puts back the selections saved at the last Ok or at init.
             comboBox_BaudRate.SelectedIndex = BaudRate;
-            comboBox_sCom.SelectedIndex = sPort;
+            comboBox_sCom.SelectedIndex = Math.Min(sPort, comboBox_sCom.Items.Count - 1);
             this.Visible=false;
         }
 

@@ -2,7 +2,9 @@
 """Stand-in for the BR180 radio (a device, not rebuilt): plays the radio's side of the
 serial protocol that ProcessForm and sComForm speak, on a pseudo-terminal.
 
-Usage: python3 stubs/radio.py [LINK]   (LINK defaults to /dev/ttyUSB0, so the Port dialog lists it)
+Usage: python3 stubs/radio.py [LINK [DELAY]]   (LINK defaults to /dev/ttyUSB0, so the Port dialog
+lists it; DELAY, in seconds, makes a slow radio that sends each answer's first 8 bytes, waits, then
+the rest)
 
 Frame: 68 0A ctrl 00 len data... checksum 10; the checksum is the two's complement of the byte
 sum of the whole frame taken with the checksum byte as 0. A frame with a wrong checksum gets no
@@ -13,6 +15,7 @@ Byte 127 is the firmware version; a write leaves it as it is. Every frame is log
 import os
 import signal
 import sys
+import time
 import tty
 
 FW_VERSION = 0x12
@@ -52,6 +55,7 @@ def answer(frame):
 
 def main():
     link = sys.argv[1] if len(sys.argv) > 1 else "/dev/ttyUSB0"
+    delay = float(sys.argv[2]) if len(sys.argv) > 2 else 0
     signal.signal(signal.SIGTERM, lambda *args: sys.exit(0))
     master, slave = os.openpty()
     tty.setraw(slave)
@@ -79,7 +83,9 @@ def main():
                 print("<- " + frame.hex(" "), flush=True)
                 reply = answer(frame) if frame[-2] == checksum(frame) else None
                 if reply:
-                    os.write(master, reply)
+                    os.write(master, reply[:8])
+                    time.sleep(delay)
+                    os.write(master, reply[8:])
                     print("-> " + reply.hex(" "), flush=True)
     finally:
         os.remove(link)

@@ -24,6 +24,10 @@ namespace BR180.Tests
             Assert.NotNull(message);
             Assert.True(com.Visible);
 
+            AppFixture.Get<ComboBox>(com, "comboBox_sCom").Items.Clear();   /* no port left to choose */
+            AppFixture.Get<Button>(com, "button_sComCancel").PerformClick();
+            Assert.False(com.Visible);
+
             app.ChoosePort(AppFixture.RadioPort);
             Assert.False(com.Visible);
             Assert.True(AppFixture.Get<SerialPort>(com, "commPort").IsOpen);
@@ -49,6 +53,7 @@ namespace BR180.Tests
             AppFixture.Type(grid, 1, 1, "467.7");
             grid.Rows[1].Cells[2].Value = "100.0";
             grid.Rows[1].Cells[4].Value = "Narrow";
+            AppFixture.Type(grid, 2, 1, "455.5");     /* a free-entry frequency */
             AppFixture.Get<ComboBox>(app.Main.BaseSetting, "comboBox_Vox").SelectedIndex = 2;
 
             ProcessForm write = RunProcess("toolStripButton_Write2");
@@ -60,8 +65,26 @@ namespace BR180.Tests
             ProcessForm read = RunProcess("ToolStripMenuItem_Read");
             Assert.Equal(image, read.ReceiveByte.Take(127));
             Assert.Equal(new[] { "467.7000", "100.0", "High", "Narrow" }, Enumerable.Range(0, 4).Select(j => app.Main.ChInfoFm.CHInfo_GetDGV_Value(1, j)));
+            Assert.Equal(new[] { "455.5000", "462.6375" }, new[] { app.Main.ChInfoFm.CHInfo_GetDGV_Value(2, 0), app.Main.ChInfoFm.CHInfo_GetDGV_Value(3, 0) });
+            Assert.Equal(new[] { "455.5000", "455.5000" }, app.Collected().Skip(25).Take(2));
             Assert.Equal("VOX: 2", app.Main.BaseSetting.CHInfo_GetSettings_Value(0));
             Assert.Equal("FW Ver:18", app.Main.VER_Ext);
+        }
+
+        [Fact]
+        public void AnAnswerThatComesInTwoPiecesIsReadWhole()
+        {
+            var slow = AppFixture.StartRadio("/dev/ttyUSB5 0.3");
+            try
+            {
+                app.ChoosePort("/dev/ttyUSB5");
+                new ProcessForm().SendPack(0x80, 0, new byte[0]);
+                Assert.Equal(0x80, app.Main.sComFm.commRead(new byte[0], 2000));
+            }
+            finally
+            {
+                AppFixture.Signal(slow, "TERM");
+            }
         }
 
         [Fact]

@@ -198,7 +198,6 @@ namespace BR180
         {
             int CPS_buffLen = 0;
             int CPS_datalen = 0;
-            int CPS_Temp_Data = 0;
             String CPS_StrTemp = String.Format("{0}", mainfrm.ChInfoFm.ChSetInfo.ChKeyTone);
             CPS_GetPara[CPS_buffLen++] = CPS_StrTemp;       /*按键音*/
             CPS_StrTemp = String.Format("{0}", mainfrm.ChInfoFm.ChSetInfo.ChRogerTone);
@@ -225,7 +224,6 @@ namespace BR180
             CPS_GetPara[CPS_buffLen++] = CPS_StrTemp;       /*短按功能*/
             CPS_StrTemp = String.Format("{0}", mainfrm.BaseSetting.C_BaseSet.LongKey);
             CPS_GetPara[CPS_buffLen++] = CPS_StrTemp;       /*长按功能*/
-            CPS_Temp_Data = 0;
             for (CPS_datalen = 0; CPS_datalen < 4; CPS_datalen++)
             {
                 /*保存rxfrequence接收频率*/
@@ -245,7 +243,7 @@ namespace BR180
                 /*保存txfrequence发射频率*/
                 if (ChInfoFm.ChInfo[CPS_datalen].iTxFreq <= 99)
                 {
-                    CPS_StrTemp = CPS_StrTemp = "FFFFFF" + ChInfoFm.ChInfo[CPS_datalen].iTxFreq.ToString("X2");
+                    CPS_StrTemp = "FFFFFF" + ChInfoFm.ChInfo[CPS_datalen].iTxFreq.ToString("X2");
                     CPS_GetPara[CPS_buffLen++] = CPS_StrTemp;
                 }
                 else
@@ -285,8 +283,6 @@ namespace BR180
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 FilePath = saveFileDialog.FileName;
-                string Filrepath = saveFileDialog.Filter;
-
                 StreamWriter SW;
                 if (!File.Exists(FilePath))
                 {
@@ -525,7 +521,7 @@ namespace BR180
             string str = "1";
             Pen Pen = new Pen(Brushes.Black, 1);
             float pdfPagetop = 10, liney = 20;
-            float pdfPageWidth = 800, pdfPageHight = 20;
+            float pdfPageWidth = 800;
 
             string time = DateTime.Now.ToString();
 
@@ -580,7 +576,6 @@ namespace BR180
             {
                 // Copies are sent as separate Print calls, one per requested copy.
                 int cindex = printDialog.PrinterSettings.Copies;
-                string defaultPrinter = printDocument1.PrinterSettings.PrinterName;
                 // Only the printer name is taken from the dialog; other choices made there are not
                 // applied to printDocument1.
                 printDocument1.PrinterSettings.PrinterName = printDialog.PrinterSettings.PrinterName;

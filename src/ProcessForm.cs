@@ -126,12 +126,9 @@ namespace BR180
             // "462.5625" becomes 462562500 Hz.
             temp_double = double.Parse(str_freq);    //将string 转换成浮点数值
             temp_double = temp_double * 1000000;      //乘以 1000000
-            uint temp_uint;
             // Convert.ToUInt32 rounds to the nearest integer, which absorbs floating-point error
             // from the multiply. Negative or too-large values throw OverflowException.
-            temp_uint = Convert.ToUInt32(temp_double);  //将浮点数值转换成 uint32
-
-            return temp_uint;
+            return Convert.ToUInt32(temp_double);  //将浮点数值转换成 uint32
         }
         //--------------------------------------------
         //频点格式转换函数： uint32 转 string
@@ -143,10 +140,7 @@ namespace BR180
             // drops anything finer.
             double_freq = double_freq / 1000000;
 
-            string return_string;
-            return_string = double_freq.ToString("F4");  //保留4位小数的字符串
-
-            return return_string;
+            return double_freq.ToString("F4");  //保留4位小数的字符串
         }
         //--------------------------------------------------
         //将 uint32  数据拆分成 4 个字节
@@ -177,9 +171,7 @@ namespace BR180
         {
             // Convert.ToByte throws OverflowException for values outside 0..255, so every setting
             // written must fit in one byte.
-            byte dest = Convert.ToByte(int_source);
-
-            return dest;
+            return Convert.ToByte(int_source);
         }
 
 
@@ -205,7 +197,6 @@ namespace BR180
         public void SendPack(Byte RW, Byte Len, Byte[] SrcData)
         {
             byte CheckSum = 0;
-            int i;
             //清除发送缓冲区
             Array.Clear(SendByte, 0, 256);
 
@@ -422,8 +413,6 @@ namespace BR180
             int i = 0;
             uint Freq_Value_System;
 
-            byte[] tail = new byte[8];
-
             int MaxChannelNumber;
             int MaxFreqLength;
             int m;
@@ -502,7 +491,6 @@ namespace BR180
 
             int i = 0;
             uint vChannelFreq;
-            int FreqIndex = 0;
 
             int index = 0;
 

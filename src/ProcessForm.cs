@@ -200,7 +200,7 @@ namespace BR180
             //清除发送缓冲区
             Array.Clear(SendByte, 0, 256);
 
-            SendByte[0] = (byte)'h';
+            SendByte[0] = 0x68;
             SendByte[1] = 0x0a;
             SendByte[2] = RW;
             SendByte[3] = 0x00;
@@ -344,7 +344,7 @@ namespace BR180
             }
 
             //循环读取 4 个数据块，如果返回失败，重新发送命令
-            SendPack((byte)(i | 0x80), (byte)0x00, sendbuff);
+            SendPack((byte)(i | 0x80), 0x00, sendbuff);
 
             while (true)
             {
@@ -364,7 +364,7 @@ namespace BR180
                     }
                     // The next request goes out before the i >= 4 check, so a request for block 4
                     // is also sent after the last block.
-                    SendPack((byte)(i | 0x80), (byte)0x00, sendbuff);
+                    SendPack((byte)(i | 0x80), 0x00, sendbuff);
                     if (i >= 4)
                     {
                         ReadRadioData_SetCps(ReceiveByte);
@@ -380,7 +380,7 @@ namespace BR180
                     Trynum++;
                     if (Trynum >= 5)
                         break;
-                    SendPack((byte)(i | 0x80), (byte)0x00, sendbuff);
+                    SendPack((byte)(i | 0x80), 0x00, sendbuff);
                 }
 
             } //while (true)   循环读
@@ -526,9 +526,9 @@ namespace BR180
                 // FreqencyBuf needs at least 33 entries.
                 if (Freq_Value <= MaxFreqLength)
                 {
-                    MainForm.mainfrm.ChInfoFm.ChInfo[i].iRxFreq = (Byte)Freq_Value;
+                    MainForm.mainfrm.ChInfoFm.ChInfo[i].iRxFreq = Freq_Value;
                     MainForm.mainfrm.ChInfoFm.ChInfo[i].RxFrequence = MainForm.mainfrm.ChInfoFm.FreqencyBuf[Freq_Value];
-                    MainForm.mainfrm.ChInfoFm.ChInfo[i].iTxFreq = (Byte)Freq_Value;
+                    MainForm.mainfrm.ChInfoFm.ChInfo[i].iTxFreq = Freq_Value;
                     MainForm.mainfrm.ChInfoFm.ChInfo[i].TxFrequence = MainForm.mainfrm.ChInfoFm.FreqencyBuf[Freq_Value];
                     // A single tone byte is stored, so encode is always set equal to decode.
                     MainForm.mainfrm.ChInfoFm.ChInfo[i].QtDecode = DataBuf[index++];
@@ -537,13 +537,13 @@ namespace BR180
 
                     tempByte = DataBuf[index++];
                     tempTxPower = (byte)(tempByte & 0x0f);
-                    MainForm.mainfrm.ChInfoFm.ChInfo[i].TxPower = (int)tempTxPower;
+                    MainForm.mainfrm.ChInfoFm.ChInfo[i].TxPower = tempTxPower;
 
 
                     // This reverses the nibble packing used on write: high nibble is band, low
                     // nibble is power.
                     tempBand = (byte)((tempByte >> 4) & 0x0f);
-                    MainForm.mainfrm.ChInfoFm.ChInfo[i].Band = (int)tempBand;
+                    MainForm.mainfrm.ChInfoFm.ChInfo[i].Band = tempBand;
 
 
                 }

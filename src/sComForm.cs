@@ -178,7 +178,7 @@ namespace BR180
                                     commPort.Read(sComRByte, 2, 3);    // [4]Data Number
                                     // Byte 4 gives the data length. The rest of the frame is len
                                     // data bytes plus two trailing bytes at offset 5.
-                                    len = (int)sComRByte[4];           // data length
+                                    len = sComRByte[4];           // data length
                                     Step = 1;          // Cmd Process
                                 }
                             } 
@@ -210,7 +210,7 @@ namespace BR180
                             // The checksum byte is zeroed before PcCheckSum runs over all len+7
                             // bytes, so the sum is computed with that slot set to zero.
                             sComRByte[len + 5] = 0;
-                            SendBCCCheckByte = MainForm.mainfrm.PcCheckSum(sComRByte, (ushort)(len+7));
+                            SendBCCCheckByte = MainForm.mainfrm.PcCheckSum(sComRByte, len+7);
                             if (ReceivedBCCCheckByte == SendBCCCheckByte)
                             {
                                 Array.Copy(sComRByte, 0, ScomReceiveByte, 0, len + 7);

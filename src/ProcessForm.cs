@@ -51,7 +51,7 @@ namespace BR180
             //原理：通过指定的值确定进度条的控件应该完成工作的比例。
             //该函数中的 value 都是按 4 个数据块来计算的，故最大值必须为
             //4，否则进度条的速度不均匀或者进度条完成后不为 100% 即满。
-            //注：该函数被  ReadDataFormRadio() 和 WriteDataToRadio() 
+            //注：该函数被  ReadDataFromRadio() 和 WriteDataToRadio() 
             //两个函数使用,在读写频的过程进行进度。
         }
         //------------------------------------------------
@@ -81,7 +81,7 @@ namespace BR180
          
             if(MainForm.RW_Option == true)
 		    {
-                if (ReadDataFormRadio() == true)
+                if (ReadDataFromRadio() == true)
                 {
                     MessageBox.Show(IniHelper.GetIniKeyValue("rwoption", "r0008"));
                     // Ver[0] is only filled by ReadRadioData_SetCps, so the version label is set
@@ -239,7 +239,7 @@ namespace BR180
         {
 
             bool result_b = false;
-            int ReceiveByteLen = 0;
+            int ReplyCode = 0;
             int Trynum = 0;
             int i = 0;
             byte[] SendData = new byte[128];
@@ -267,21 +267,20 @@ namespace BR180
                     //发送之前，所有数值已经加到 SendData 数组中
                     SendPack((byte)i, (byte)BlockLength, SendData);
 
-                    // The commRead return value is treated as a reply code, not a byte count. 0xff
-                    // means no valid reply.
-                    ReceiveByteLen = MainForm.mainfrm.sComFm.commRead(ReceiveByte, 20000);
+                    // A reply code of 0xff means no valid reply.
+                    ReplyCode = MainForm.mainfrm.sComFm.commRead(ReceiveByte, 20000);
 
                     //如果返回值异常，可以重发 5 次尝试，如果仍不成功就报错。
                     //电台返回的值最高位为 0 表示写应答，低 7 位为数据块编号。
-                    if ((ReceiveByteLen != 0xff) && ((ReceiveByteLen & 0x80) != 0x80))
+                    if ((ReplyCode != 0xff) && ((ReplyCode & 0x80) != 0x80))
                     {
                         if (i < 3)
                         {
                             // Advancing from the echoed number rather than from i keeps the sender
                             // in step with the radio. Example: an ack of 2 makes the next block 3.
-                            if (i == (ReceiveByteLen & 0x7f) || i == 0)
+                            if (i == (ReplyCode & 0x7f) || i == 0)
                             {
-                                i = (ReceiveByteLen & 0x7f) + 1;
+                                i = (ReplyCode & 0x7f) + 1;
                                 ProcessChange(i);
                                 NextBlock = true;
                                 break;
@@ -326,11 +325,11 @@ namespace BR180
 
         }//函数 end
 
-        public bool ReadDataFormRadio()
+        public bool ReadDataFromRadio()
         {
 
             bool result_b = false;
-            int ReceiveByteLen = 0;
+            int ReplyCode = 0;
             int Trynum = 0;
             int i = 0;
 
@@ -348,19 +347,19 @@ namespace BR180
 
             while (true)
             {
-                ReceiveByteLen = MainForm.mainfrm.sComFm.commRead(sendbuff, 2000);
+                ReplyCode = MainForm.mainfrm.sComFm.commRead(sendbuff, 2000);
                 // A read reply must have the high bit set. Its low 7 bits give the block number it
                 // carries.
-                if ((ReceiveByteLen != 0xff) && ((ReceiveByteLen & 0x80) == 0x80))
+                if ((ReplyCode != 0xff) && ((ReplyCode & 0x80) == 0x80))
                 {
-                    if (i == (ReceiveByteLen & 0x7f))
+                    if (i == (ReplyCode & 0x7f))
                     {
                         // The payload starts at offset 5 of the raw reply, after the same 5-byte
                         // header that SendPack builds.
                         Array.Copy(MainForm.mainfrm.sComFm.ScomReceiveByte, 5, ReceiveByte, (i * 32), 32);
                         // A reply for an unexpected block is not stored, and the same block is
                         // requested again.
-                        i = (ReceiveByteLen & 0x7f) + 1;
+                        i = (ReplyCode & 0x7f) + 1;
                     }
                     // The next request goes out before the i >= 4 check, so a request for block 4
                     // is also sent after the last block.
@@ -414,7 +413,7 @@ namespace BR180
             uint Freq_Value_System;
 
             int MaxChannelNumber;
-            int MaxFreqLength;
+            int MaxFreqIndex;
             int m;
 
 
@@ -438,13 +437,13 @@ namespace BR180
 
             MaxChannelNumber = 32;
 
-            MaxFreqLength = 32;
+            MaxFreqIndex = 32;
             //   数据写入，32 个通道，每个通道 3 个字节
 
             for (i = 0; i < (MaxChannelNumber); i++)
             {
                 //将频点编号小于等于32的通道信息写入内存
-                if (MainForm.mainfrm.ChInfoFm.ChInfo[i].iRxFreq <= (MaxFreqLength))
+                if (MainForm.mainfrm.ChInfoFm.ChInfo[i].iRxFreq <= (MaxFreqIndex))
                 {
                     TotalDataBuf[TotalIndex++] = Int_to_byte(MainForm.mainfrm.ChInfoFm.ChInfo[i].iRxFreq);
                     m = MainForm.mainfrm.ChInfoFm.ChInfo[i].QtDecode;
@@ -468,7 +467,7 @@ namespace BR180
                     // first byte above 32, so a frequency whose low byte is 0..32 is left out, as is
                     // an empty channel.
                     Freq_Value_System = freq_string_to_uint32(MainForm.mainfrm.ChInfoFm.ChInfo[i].RxFrequence);
-                    if ((byte)Freq_Value_System > MaxFreqLength)
+                    if ((byte)Freq_Value_System > MaxFreqIndex)
                         for (m = 0; m < 32; m += 8)
                             TotalDataBuf[TotalIndex++] = (byte)(Freq_Value_System >> m);
                 }
@@ -511,7 +510,7 @@ namespace BR180
             MainForm.mainfrm.BaseSetting.C_BaseSet.LongKey = DataBuf[index++];
 
             int MaxChannelNumber = 32;
-            int MaxFreqLength = 32;
+            int MaxFreqIndex = 32;
 
             //读通道数据
             byte tempByte, Freq_Value;
@@ -524,7 +523,7 @@ namespace BR180
 
                 // Indexes 0..32 select one of the preset frequencies in FreqencyBuf, so
                 // FreqencyBuf needs at least 33 entries.
-                if (Freq_Value <= MaxFreqLength)
+                if (Freq_Value <= MaxFreqIndex)
                 {
                     MainForm.mainfrm.ChInfoFm.ChInfo[i].iRxFreq = Freq_Value;
                     MainForm.mainfrm.ChInfoFm.ChInfo[i].RxFrequence = MainForm.mainfrm.ChInfoFm.FreqencyBuf[Freq_Value];
@@ -567,16 +566,15 @@ namespace BR180
 
 
             //读取 firmware 版本号
-            int[] iniVal = new int[1];
             // The last byte of the 128-byte image holds the firmware version. 0xff gives an empty
             // string, 7 gives "07" and 12 gives "12".
-            iniVal[0] = DataBuf[127];
-            if (iniVal[0] == 0xff)
+            int FwVer = DataBuf[127];
+            if (FwVer == 0xff)
                 PubliceClass.MainFormVer.Ver[0] = "";
-            else if (iniVal[0] <= 9)
-                PubliceClass.MainFormVer.Ver[0] = "0" + (iniVal[0].ToString());
+            else if (FwVer <= 9)
+                PubliceClass.MainFormVer.Ver[0] = "0" + (FwVer.ToString());
             else
-                PubliceClass.MainFormVer.Ver[0] = (iniVal[0].ToString());
+                PubliceClass.MainFormVer.Ver[0] = (FwVer.ToString());
 
             //调用界面 UI 更新函数
             MainForm.mainfrm.BaseSetting.BaseSetUpdateParameter();

@@ -99,7 +99,7 @@ namespace BR180.Tests
                 var process = new ProcessForm();
                 process.ProcessInit();
                 Assert.False(process.WriteDataToRadio());
-                Assert.False(process.ReadDataFormRadio());
+                Assert.False(process.ReadDataFromRadio());
             }
             finally
             {

@@ -15,7 +15,7 @@ namespace BR180
         //
 		private int sPort=0;
 		private string sPortName="";
-        private int BaudRate = 9600;
+        private int BaudRateIndex = 0;
 		/// <summary>
 		/// Receives the validated frame copied out by commRead. A frame longer than 1000 bytes
 		/// would make the copy throw.
@@ -37,15 +37,14 @@ namespace BR180
         }
 
          /// <summary>
-         /// Fills the labels and port list, then selects the first baud rate. BaudRate holds the
-         /// combo index here, not a rate in baud.
+         /// Fills the labels and port list, then selects the first baud rate.
          /// </summary>
          public void sComInit()
         {
             this.sComUI();
             CheckPorts();
             comboBox_BaudRate.SelectedIndex = 0;
-            BaudRate = comboBox_BaudRate.SelectedIndex;
+            BaudRateIndex = comboBox_BaudRate.SelectedIndex;
         }
         // *********************************/
         // Serial ports
@@ -154,7 +153,7 @@ namespace BR180
             int msg = 0x01;
             int Step = 0;
             int len = 0;
-            byte SendBCCCheckByte;
+            byte CalcBCCCheckByte;
             byte ReceivedBCCCheckByte;
             byte[] sComRByte = new byte[2048];
 
@@ -210,8 +209,8 @@ namespace BR180
                             // The checksum byte is zeroed before PcCheckSum runs over all len+7
                             // bytes, so the sum is computed with that slot set to zero.
                             sComRByte[len + 5] = 0;
-                            SendBCCCheckByte = MainForm.mainfrm.PcCheckSum(sComRByte, len+7);
-                            if (ReceivedBCCCheckByte == SendBCCCheckByte)
+                            CalcBCCCheckByte = MainForm.mainfrm.PcCheckSum(sComRByte, len+7);
+                            if (ReceivedBCCCheckByte == CalcBCCCheckByte)
                             {
                                 Array.Copy(sComRByte, 0, ScomReceiveByte, 0, len + 7);
                                 msg = sComRByte[2];
@@ -262,7 +261,7 @@ namespace BR180
             {
                 // The indices are saved so that Cancel can restore them later. The dialog stays
                 // open if the port cannot be opened.
-                BaudRate = comboBox_BaudRate.SelectedIndex;
+                BaudRateIndex = comboBox_BaudRate.SelectedIndex;
                 sPort = comboBox_sCom.SelectedIndex;
                 if (OpenPort()) this.Visible=false;
                 else System.Windows.Forms.MessageBox.Show("open serail port failed");
@@ -276,7 +275,7 @@ namespace BR180
         private void button_PortCancel_Click(object sender, EventArgs e)
         {
             // Puts back the selections saved at the last Ok or at init.
-            comboBox_BaudRate.SelectedIndex = BaudRate;
+            comboBox_BaudRate.SelectedIndex = BaudRateIndex;
             comboBox_sCom.SelectedIndex = Math.Min(sPort, comboBox_sCom.Items.Count - 1);
             this.Visible=false;
         }

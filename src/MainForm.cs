@@ -520,7 +520,7 @@ namespace BR180
             int row = 40;
             string str = "1";
             Pen Pen = new Pen(Brushes.Black, 1);
-            float pdfPagetop = 10, liney = 20;
+            float pdfPageLeft = 10, liney = 20;
             float pdfPageWidth = 800;
 
             string time = DateTime.Now.ToString();
@@ -535,7 +535,7 @@ namespace BR180
                 str       =  ChInfoFm.CHInfo_GetDGV_Head(j);
                 e.Graphics.DrawString(str, new Font("宋体", 11), Brushes.Black, 120 * j + 80, row);
             }
-            e.Graphics.DrawLine(Pen, pdfPagetop, liney + row, pdfPagetop + pdfPageWidth, liney + row);
+            e.Graphics.DrawLine(Pen, pdfPageLeft, liney + row, pdfPageLeft + pdfPageWidth, liney + row);
 
             row += 40;
             for (i = 0; i < rows; i++)
@@ -563,7 +563,7 @@ namespace BR180
             row += 300;
             e.Graphics.DrawString(time, new Font("宋体", 15), Brushes.Black, 10, row);
             row += 40;
-            e.Graphics.DrawLine(Pen, pdfPagetop, liney + row, pdfPagetop + pdfPageWidth, liney + row);
+            e.Graphics.DrawLine(Pen, pdfPageLeft, liney + row, pdfPageLeft + pdfPageWidth, liney + row);
         }
 
         private void toolStripMenuItem_Print_Click(object sender, EventArgs e)
@@ -575,12 +575,12 @@ namespace BR180
             if (result == DialogResult.OK)
             {
                 // Copies are sent as separate Print calls, one per requested copy.
-                int cindex = printDialog.PrinterSettings.Copies;
+                int copies = printDialog.PrinterSettings.Copies;
                 // Only the printer name is taken from the dialog; other choices made there are not
                 // applied to printDocument1.
                 printDocument1.PrinterSettings.PrinterName = printDialog.PrinterSettings.PrinterName;
                 printDialog1.Document = this.printDocument1;
-                for (i = 0; i < cindex; i++)
+                for (i = 0; i < copies; i++)
                     printDocument1.Print();
             }
         }
@@ -593,17 +593,17 @@ namespace BR180
         public double CheckFreqRange(string strfreq)
         {
             double dFreq = 0;
-            double dOldFreq = 0;
+            double dBound = 0;
 
             double.TryParse(strfreq, out dFreq);
             dFreq = dFreq * 1000000;
             string strRFreqRang = "400 - 470";
             // Turns "400 - 470" into "400-470" so Split yields exactly two bounds.
             string[] strRange = strRFreqRang.Replace(" - ", "-").Split('-');
-            double.TryParse(strRange[0], out dOldFreq);
-            double FreqStart = dOldFreq * 1000000;
-            double.TryParse(strRange[1], out dOldFreq);
-            double FreqEnd = dOldFreq * 1000000;
+            double.TryParse(strRange[0], out dBound);
+            double FreqStart = dBound * 1000000;
+            double.TryParse(strRange[1], out dBound);
+            double FreqEnd = dBound * 1000000;
             if (dFreq == 0) 
             {
                 ;
